@@ -1,0 +1,7 @@
+using UnityEngine;
+
+[System.Serializable]
+public class CarScoreCalc : MonoBehaviour {
+
+	public bool jumpEnabled = false;
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+[System.Serializable]
+public class FuelScript : MonoBehaviour {
+
+	public bool showFuel = true;
+}

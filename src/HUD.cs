@@ -1,0 +1,7 @@
+using UnityEngine;
+
+[System.Serializable]
+public class HUD : MonoBehaviour {
+
+	public bool showHUD = true;
+}

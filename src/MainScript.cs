@@ -1,0 +1,7 @@
+using UnityEngine;
+
+[System.Serializable]
+public class MainScript : MonoBehaviour {
+
+	public bool showWindowMainMenu = true;
+}

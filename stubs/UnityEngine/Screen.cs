@@ -1,0 +1,9 @@
+// Stand-in for the Unity engine, which cannot run here: the screen's size in pixels.
+namespace UnityEngine
+{
+    public static class Screen
+    {
+        public static int width = 960;
+        public static int height = 640;
+    }
+}

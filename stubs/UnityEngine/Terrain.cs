@@ -1,0 +1,16 @@
+// Stand-in for the Unity engine, which cannot run here: the ground, its height given by the scene.
+using System;
+
+namespace UnityEngine
+{
+    public class Terrain : Component
+    {
+        public static Terrain activeTerrain;
+        public Func<float, float, float> heightAt;
+
+        public float SampleHeight(Vector3 worldPosition)
+        {
+            return heightAt(worldPosition.x, worldPosition.z);
+        }
+    }
+}

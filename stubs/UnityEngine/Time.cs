@@ -1,0 +1,10 @@
+// Stand-in for the Unity engine, which cannot run here: the game's clock, set by Engine.Frame.
+namespace UnityEngine
+{
+    public static class Time
+    {
+        public static float timeScale = 1;
+        public static float time;
+        public static float deltaTime;
+    }
+}
