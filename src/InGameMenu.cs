@@ -269,8 +269,8 @@ public class InGameMenu : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Runs every GUI pass while resetCar is set. With resets left it spends one, saves at once and
-	/// resets the car; otherwise it holds the game paused until "Ok" is pressed.
+	/// Runs every GUI pass while resetCar is set. With resets left it spends one, saves at once,
+	/// resets the car and lets the game go on; otherwise it holds the game paused until "Ok" is pressed.
 	/// </summary>
 	public virtual void ResetCar () {
 		Time.timeScale = 0;
@@ -281,13 +281,12 @@ public class InGameMenu : MonoBehaviour {
 		
 		if(howMany > 0)
 		{
-			// Time.timeScale is left at 0 on this path; restoring it depends on code outside this
-			// method.
 			howMany--;
 			SecuredPlayerPrefs.SetInt("Car Resets", howMany);
 			SecuredPlayerPrefs.Save();
 			
 			resetCar = false;
+			Time.timeScale = 1;
 			
 			PerformCarReset();
 		}
@@ -446,13 +445,13 @@ public class InGameMenu : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Score posting is delayed 1 second through Invoke, which uses scaled time; with timeScale at
-	/// 0 it runs only after time resumes.
+	/// The score is posted at once: the game is paused here, and an Invoke, on scaled time, would
+	/// never run.
 	/// </summary>
 	public virtual void LevelComplete () {
 		Time.timeScale = 0;
 		showEndGame = true;
-		Invoke("PostScore", 1);
+		PostScore();
 		showLevelComplete = true;
 	}
 	

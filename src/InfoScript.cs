@@ -79,6 +79,9 @@ public class InfoScript : MonoBehaviour {
 		    
 		    } else if (touch.phase == TouchPhase.Ended) {
 		    
+		        // the flick goes on at the last drag's speed, in pixels a second
+		        scrollVelocity = previousDelta / Time.deltaTime;
+		        timeTouchPhaseEnded = Time.time;
 		    }
 		
 		}

@@ -24,7 +24,7 @@ public class LevelBanner : MonoBehaviour {
 	public virtual void OnGUI() {
 		
 		// Once fully off screen after hiding, nothing is drawn.
-		if(bannerLeft > Screen.width && !showBanner) return;
+		if(bannerLeft >= Screen.width && !showBanner) return;
 		
 		GUI.skin = guiskin;
 		
