@@ -7,28 +7,13 @@ public static class SecuredPlayerPrefs
     {
     }
 
-    public static bool HasKey(string key)
-    {
-        return PlayerPrefs.HasKey(key);
-    }
+    public static bool HasKey(string key) { return PlayerPrefs.HasKey(key); }
 
-    public static int GetInt(string key)
-    {
-        return PlayerPrefs.GetInt(key);
-    }
+    public static int GetInt(string key) { return PlayerPrefs.GetInt(key); }
 
-    public static int GetInt(string key, int defaultValue)
-    {
-        return PlayerPrefs.GetInt(key, defaultValue);
-    }
+    public static int GetInt(string key, int defaultValue) { return PlayerPrefs.GetInt(key, defaultValue); }
 
-    public static void SetInt(string key, int value)
-    {
-        PlayerPrefs.SetInt(key, value);
-    }
+    public static void SetInt(string key, int value) { PlayerPrefs.SetInt(key, value); }
 
-    public static void Save()
-    {
-        PlayerPrefs.Save();
-    }
+    public static void Save() { PlayerPrefs.Save(); }
 }

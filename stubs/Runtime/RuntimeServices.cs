@@ -13,10 +13,7 @@ namespace Boo.Lang.Runtime
             return value != null;
         }
 
-        public static object Coerce(object value, Type toType)
-        {
-            return Convert.ChangeType(value, toType);
-        }
+        public static object Coerce(object value, Type toType) { return Convert.ChangeType(value, toType); }
 
         // A destroyed engine object equals null.
         public static bool EqualityOperator(object lhs, object rhs)

@@ -3,9 +3,6 @@ namespace UnityScript.Lang
 {
     public static class UnityBuiltins
     {
-        public static int parseInt(string value)
-        {
-            return int.Parse(value);
-        }
+        public static int parseInt(string value) { return int.Parse(value); }
     }
 }

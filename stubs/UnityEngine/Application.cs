@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine, which cannot run here: scene loading. No scene files are read; the
+// Unity engine stand-in: scene loading. No scene files are read; the
 // scene is emptied and whoever plays it (the example) builds the objects of loadedLevelName.
 namespace UnityEngine
 {

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine, which cannot run here: a component that can be switched off.
+// Unity engine stand-in: a component that can be switched off.
 namespace UnityEngine
 {
     public class Behaviour : Component

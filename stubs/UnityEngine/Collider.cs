@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine, which cannot run here: what touches a trigger.
+// Unity engine stand-in: what touches a trigger.
 namespace UnityEngine
 {
     public class Collider : Component

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine, which cannot run here: what is attached to a GameObject.
+// Unity engine stand-in: what is attached to a GameObject.
 using System;
 
 namespace UnityEngine
@@ -7,15 +7,9 @@ namespace UnityEngine
     {
         public GameObject gameObject { get; internal set; }
 
-        public Transform transform
-        {
-            get { return gameObject.transform; }
-        }
+        public Transform transform { get { return gameObject.transform; } }
 
-        public Rigidbody rigidbody
-        {
-            get { return (Rigidbody)GetComponent(typeof(Rigidbody)); }
-        }
+        public Rigidbody rigidbody { get { return (Rigidbody)GetComponent(typeof(Rigidbody)); } }
 
         public override string name
         {
@@ -23,24 +17,12 @@ namespace UnityEngine
             set { gameObject.name = value; }
         }
 
-        public string tag
-        {
-            get { return gameObject.tag; }
-        }
+        public string tag { get { return gameObject.tag; } }
 
-        public Component GetComponent(Type type)
-        {
-            return gameObject.GetComponent(type);
-        }
+        public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
 
-        public Component GetComponent(string type)
-        {
-            return gameObject.GetComponent(type);
-        }
+        public Component GetComponent(string type) { return gameObject.GetComponent(type); }
 
-        public Component[] GetComponentsInChildren(Type type)
-        {
-            return gameObject.GetComponentsInChildren(type);
-        }
+        public Component[] GetComponentsInChildren(Type type) { return gameObject.GetComponentsInChildren(type); }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's player loop, which cannot run here: plays the scene a frame at a time.
+// Unity engine stand-in, its player loop: plays the scene a frame at a time.
 using System;
 using System.Collections.Generic;
 using System.Reflection;

@@ -1,5 +1,5 @@
-// Stand-in for the Unity engine, which cannot run here: the immediate-mode GUI. Nothing is drawn on a
-// screen; each text of a GUI pass is kept with its place, and button presses are queued with Press.
+// Unity engine stand-in: the immediate-mode GUI. Nothing is drawn on a screen;
+// each text of a GUI pass is kept with its place, and button presses are queued with Press.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -14,10 +14,7 @@ namespace UnityEngine
         private static Vector2 scroll;
 
         // The next GUI pass's button with this text (a texture button: the texture's name) returns true.
-        public static void Press(string text)
-        {
-            presses.Add(text);
-        }
+        public static void Press(string text) { presses.Add(text); }
 
         public static Rect Window(int id, Rect clientRect, WindowFunction func, string text)
         {
@@ -30,10 +27,7 @@ namespace UnityEngine
             drawn.Add((text, new Rect(position.x - scroll.x, position.y - scroll.y, position.width, position.height)));
         }
 
-        public static void Label(Rect position, string text, GUIStyle style)
-        {
-            Label(position, text);
-        }
+        public static void Label(Rect position, string text, GUIStyle style) { Label(position, text); }
 
         public static bool Button(Rect position, string text)
         {
@@ -46,10 +40,7 @@ namespace UnityEngine
             return Button(position, image == null ? null : image.name);
         }
 
-        public static bool Button(Rect position, GUIContent content)
-        {
-            return Button(position, content.text);
-        }
+        public static bool Button(Rect position, GUIContent content) { return Button(position, content.text); }
 
         public static Vector2 BeginScrollView(Rect position, Vector2 scrollPosition, Rect viewRect)
         {
@@ -57,9 +48,6 @@ namespace UnityEngine
             return scrollPosition;
         }
 
-        public static void EndScrollView()
-        {
-            scroll = Vector2.zero;
-        }
+        public static void EndScrollView() { scroll = Vector2.zero; }
     }
 }

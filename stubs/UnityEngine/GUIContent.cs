@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine, which cannot run here: a GUI element's text and image.
+// Unity engine stand-in: a GUI element's text and image.
 namespace UnityEngine
 {
     public class GUIContent

@@ -1,13 +1,10 @@
-// Stand-in for the Unity engine, which cannot run here: the look of one GUI element, by name.
+// Unity engine stand-in: the look of one GUI element, by name.
 namespace UnityEngine
 {
     public class GUIStyle
     {
         public string name;
 
-        public static implicit operator GUIStyle(string name)
-        {
-            return new GUIStyle { name = name };
-        }
+        public static implicit operator GUIStyle(string name) { return new GUIStyle { name = name }; }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine, which cannot run here: an object of the scene and its components.
+// Unity engine stand-in: an object of the scene and its components.
 using System;
 using System.Collections.Generic;
 
@@ -26,15 +26,9 @@ namespace UnityEngine
             return component;
         }
 
-        public Component GetComponent(Type type)
-        {
-            return components.Find(type.IsInstanceOfType);
-        }
+        public Component GetComponent(Type type) { return components.Find(type.IsInstanceOfType); }
 
-        public Component GetComponent(string type)
-        {
-            return components.Find(c => c.GetType().Name == type);
-        }
+        public Component GetComponent(string type) { return components.Find(c => c.GetType().Name == type); }
 
         public Component[] GetComponentsInChildren(Type type)
         {

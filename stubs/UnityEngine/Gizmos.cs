@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine, which cannot run here: the editor's markers, kept as they are drawn.
+// Unity engine stand-in: the editor's markers, kept as they are drawn.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -7,9 +7,6 @@ namespace UnityEngine
     {
         public static List<(Vector3 center, float radius)> drawn = new List<(Vector3 center, float radius)>();
 
-        public static void DrawSphere(Vector3 center, float radius)
-        {
-            drawn.Add((center, radius));
-        }
+        public static void DrawSphere(Vector3 center, float radius) { drawn.Add((center, radius)); }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine, which cannot run here: its maths.
+// Unity engine stand-in: its maths.
 namespace UnityEngine
 {
     public static class Mathf

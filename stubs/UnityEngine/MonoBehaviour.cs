@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine, which cannot run here: the base of the game's scripts.
+// Unity engine stand-in: the base of the game's scripts.
 using System;
 
 namespace UnityEngine
@@ -8,14 +8,8 @@ namespace UnityEngine
         internal bool started;
 
         // Runs the method after that many seconds of scaled time, so never while the game is paused.
-        public void Invoke(string methodName, float time)
-        {
-            Engine.invokes.Add((this, methodName, Time.time + time));
-        }
+        public void Invoke(string methodName, float time) { Engine.invokes.Add((this, methodName, Time.time + time)); }
 
-        public static void print(object message)
-        {
-            Console.WriteLine(message);
-        }
+        public static void print(object message) { Console.WriteLine(message); }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine, which cannot run here: the base of every engine object.
+// Unity engine stand-in: the base of every engine object.
 using System;
 using System.Collections.Generic;
 
@@ -16,10 +16,7 @@ namespace UnityEngine
         }
 
         // As in the engine, a destroyed object counts as null.
-        public static implicit operator bool(Object o)
-        {
-            return !ReferenceEquals(o, null) && !o.destroyed;
-        }
+        public static implicit operator bool(Object o) { return !ReferenceEquals(o, null) && !o.destroyed; }
 
         public static void Destroy(Object o)
         {

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine, which cannot run here: the saved settings, kept in memory.
+// Unity engine stand-in: the saved settings, kept in memory.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -7,10 +7,7 @@ namespace UnityEngine
     {
         private static Dictionary<string, object> values = new Dictionary<string, object>();
 
-        public static bool HasKey(string key)
-        {
-            return values.ContainsKey(key);
-        }
+        public static bool HasKey(string key) { return values.ContainsKey(key); }
 
         public static int GetInt(string key, int defaultValue = 0)
         {
@@ -18,10 +15,7 @@ namespace UnityEngine
             return values.TryGetValue(key, out value) && value is int ? (int)value : defaultValue;
         }
 
-        public static void SetInt(string key, int value)
-        {
-            values[key] = value;
-        }
+        public static void SetInt(string key, int value) { values[key] = value; }
 
         public static string GetString(string key, string defaultValue = "")
         {
@@ -29,18 +23,12 @@ namespace UnityEngine
             return values.TryGetValue(key, out value) && value is string ? (string)value : defaultValue;
         }
 
-        public static void SetString(string key, string value)
-        {
-            values[key] = value;
-        }
+        public static void SetString(string key, string value) { values[key] = value; }
 
         public static void Save()
         {
         }
 
-        public static void DeleteAll()
-        {
-            values.Clear();
-        }
+        public static void DeleteAll() { values.Clear(); }
     }
 }

@@ -1,13 +1,10 @@
-// Stand-in for the Unity engine, which cannot run here: a rotation, kept as its Euler angles in degrees.
+// Unity engine stand-in: a rotation, kept as its Euler angles in degrees.
 namespace UnityEngine
 {
     public struct Quaternion
     {
         public Vector3 eulerAngles;
 
-        public static Quaternion Euler(Vector3 euler)
-        {
-            return new Quaternion { eulerAngles = euler };
-        }
+        public static Quaternion Euler(Vector3 euler) { return new Quaternion { eulerAngles = euler }; }
     }
 }

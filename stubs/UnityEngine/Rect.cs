@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine, which cannot run here: a place on the screen.
+// Unity engine stand-in: a place on the screen.
 namespace UnityEngine
 {
     public struct Rect

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine, which cannot run here: a body's motion, which no physics moves.
+// Unity engine stand-in: a body's motion, which no physics moves.
 namespace UnityEngine
 {
     public class Rigidbody : Component

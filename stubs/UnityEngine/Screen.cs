@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine, which cannot run here: the screen's size in pixels.
+// Unity engine stand-in: the screen's size in pixels.
 namespace UnityEngine
 {
     public static class Screen

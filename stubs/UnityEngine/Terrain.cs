@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine, which cannot run here: the ground, its height given by the scene.
+// Unity engine stand-in: the ground, its height given by the scene.
 using System;
 
 namespace UnityEngine
@@ -8,9 +8,6 @@ namespace UnityEngine
         public static Terrain activeTerrain;
         public Func<float, float, float> heightAt;
 
-        public float SampleHeight(Vector3 worldPosition)
-        {
-            return heightAt(worldPosition.x, worldPosition.z);
-        }
+        public float SampleHeight(Vector3 worldPosition) { return heightAt(worldPosition.x, worldPosition.z); }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine, which cannot run here: text shown in the scene.
+// Unity engine stand-in: text shown in the scene.
 namespace UnityEngine
 {
     public class TextMesh : Component

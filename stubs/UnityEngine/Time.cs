@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine, which cannot run here: the game's clock, set by Engine.Frame.
+// Unity engine stand-in: the game's clock, set by Engine.Frame.
 namespace UnityEngine
 {
     public static class Time

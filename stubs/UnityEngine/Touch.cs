@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine, which cannot run here: a finger on the screen.
+// Unity engine stand-in: a finger on the screen.
 namespace UnityEngine
 {
     public struct Touch

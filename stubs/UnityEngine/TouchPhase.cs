@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine, which cannot run here: where a touch is in its life.
+// Unity engine stand-in: where a touch is in its life.
 namespace UnityEngine
 {
     public enum TouchPhase

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine, which cannot run here: an object's pose and its place in the hierarchy.
+// Unity engine stand-in: an object's pose and its place in the hierarchy.
 using System;
 using System.Collections.Generic;
 

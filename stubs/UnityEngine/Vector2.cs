@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine, which cannot run here: a point on the screen.
+// Unity engine stand-in: a point on the screen.
 namespace UnityEngine
 {
     public struct Vector2
@@ -12,9 +12,6 @@ namespace UnityEngine
             this.y = y;
         }
 
-        public static Vector2 zero
-        {
-            get { return new Vector2(0, 0); }
-        }
+        public static Vector2 zero { get { return new Vector2(0, 0); } }
     }
 }

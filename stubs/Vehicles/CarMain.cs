@@ -4,15 +4,9 @@ using UnityEngine;
 [System.Serializable]
 public class CarMain : MonoBehaviour
 {
-    public virtual void EnableCar()
-    {
-        SwitchCars(true);
-    }
+    public virtual void EnableCar() { SwitchCars(true); }
 
-    public virtual void DisableCar()
-    {
-        SwitchCars(false);
-    }
+    public virtual void DisableCar() { SwitchCars(false); }
 
     private void SwitchCars(bool on)
     {
