@@ -53,8 +53,9 @@ public static class Scenes
             Child(waypoints, i.ToString()).transform.position = new Vector3(corners[i, 0], 0, corners[i, 1]);
         GameObject flare = new GameObject("Flare");
         flare.active = false;
-        ((AutoSteer)car.GetComponent(typeof(AutoSteer))).waypointContainer = waypoints;
-        ((AutoSteer)car.GetComponent(typeof(AutoSteer))).waypointFlarePrefab = flare;
+        AutoSteer steer = (AutoSteer)car.GetComponent(typeof(AutoSteer));
+        steer.waypointContainer = waypoints;
+        steer.waypointFlarePrefab = flare;
 
         Terrain.activeTerrain = (Terrain)Add(new GameObject("Terrain"), typeof(Terrain));
         Terrain.activeTerrain.heightAt = (x, z) => x / 10;

@@ -1,5 +1,5 @@
-// Unity engine stand-in: scene loading. No scene files are read; the
-// scene is emptied and whoever plays it (the example) builds the objects of loadedLevelName.
+// Unity engine stand-in: scene loading. No scene files are read; the scene is emptied and whoever
+// plays it (the example) builds the objects of loadedLevelName.
 namespace UnityEngine
 {
     public static class Application
