@@ -192,6 +192,7 @@ public class InGameMenu : MonoBehaviour {
 					// of frame.
 					Application.LoadLevel("Main");
 					showEndGame = false;
+					Time.timeScale = 1;
 				}
 			}
 			
@@ -202,6 +203,7 @@ public class InGameMenu : MonoBehaviour {
 				{
 					Application.LoadLevel("Track" + levelNumber + "Scene");
 					showEndGame = false;
+					Time.timeScale = 1;
 				}
 				
 			}

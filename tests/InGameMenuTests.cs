@@ -147,6 +147,7 @@ public class InGameMenuTests : SceneTest
         Play(1);
         Assert.Equal("Track2Scene", Application.loadedLevelName);
         Assert.Empty(Engine.scene);
+        Assert.Equal(1, Time.timeScale);
     }
 
     [Fact]
