@@ -14,23 +14,16 @@ public class DrawWaypointGizmos_Script : MonoBehaviour
     /// </summary>
     public virtual void OnDrawGizmos()
     {
-        Component[] sectorNodes;
-        sectorNodes = (Component[])this.gameObject.GetComponentsInChildren(typeof(Transform));
-        Transform t;
+        Component[] sectorNodes = this.gameObject.GetComponentsInChildren(typeof(Transform));
+        foreach (Transform t in sectorNodes)
         {
-            Component[] tempEnum = sectorNodes;
-            for (int tempIndex = 0; tempIndex < tempEnum.Length; tempIndex++)
+            // Each marker except the container is drawn and snapped to sit 0.5 units above the
+            // active terrain.
+            if (t.tag != "waypointContainer")
             {
-                t = (Transform)tempEnum[tempIndex];
-                // Each marker except the container is drawn and snapped to sit 0.5 units above the
-                // active terrain.
-                if (t.tag != "waypointContainer")
-                {
-                    Gizmos.DrawSphere(t.position, 3);
-                    float height;
-                    height = Terrain.activeTerrain.SampleHeight(((Transform)t).transform.position) + 0.5f;
-                    ((Transform)t).transform.position = new Vector3(((Transform)t).transform.position.x, height, ((Transform)t).transform.position.z);
-                }
+                Gizmos.DrawSphere(t.position, 3);
+                float height = Terrain.activeTerrain.SampleHeight(t.position) + 0.5f;
+                t.position = new Vector3(t.position.x, height, t.position.z);
             }
         }
     }

@@ -21,7 +21,7 @@ public class LevelTileScript : MonoBehaviour
 	public virtual void Update()
 	{
 		// Parent object names must be plain level numbers.
-		int num = UnityBuiltins.parseInt(((UnityEngine.Object)transform.parent).name);
+		int num = UnityBuiltins.parseInt(transform.parent.name);
 		if (num > highestLevel)
 		{
 			((TextMesh)GetComponent(typeof(TextMesh))).text = "LOCKED";

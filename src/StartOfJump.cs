@@ -27,8 +27,7 @@ public class StartOfJump : MonoBehaviour
     public virtual void OnTriggerEnter(Collider other)
     {
         if (!gateActive) return;
-        CarScoreCalc carScoreCalc;
-        carScoreCalc = (CarScoreCalc)car.GetComponent("CarScoreCalc");
+        CarScoreCalc carScoreCalc = (CarScoreCalc)car.GetComponent("CarScoreCalc");
         carScoreCalc.jumpEnabled = true;
         MonoBehaviour.print("Starting jump...");
         gateActive = false;
