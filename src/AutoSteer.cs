@@ -14,10 +14,6 @@ public class AutoSteer : MonoBehaviour
     public Vector3 lastPosition;
     public Vector3 lastEulerAngles;
 
-    public AutoSteer()
-    {
-    }
-
     public virtual void Start()
     {
         GetWaypoints();
@@ -79,9 +75,5 @@ public class AutoSteer : MonoBehaviour
         // Set every physics step; on the step a waypoint is reached it still uses the ratio for
         // the old target.
         this.theCarControl.steerInput = aimRatio;
-    }
-
-    public virtual void Main()
-    {
     }
 }

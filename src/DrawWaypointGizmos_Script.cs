@@ -4,10 +4,6 @@ using UnityEngine;
 [System.Serializable]
 public class DrawWaypointGizmos_Script : MonoBehaviour
 {
-    public DrawWaypointGizmos_Script()
-    {
-    }
-
     /// <summary>
     /// Runs in the editor whenever gizmos redraw, so it moves the markers themselves, not just how
     /// they are drawn.
@@ -26,9 +22,5 @@ public class DrawWaypointGizmos_Script : MonoBehaviour
                 t.position = new Vector3(t.position.x, height, t.position.z);
             }
         }
-    }
-
-    public virtual void Main()
-    {
     }
 }

@@ -7,10 +7,6 @@ public class LevelTileScript : MonoBehaviour
 {
 	private int highestLevel;
 
-	public LevelTileScript()
-	{
-	}
-
 	public virtual void Start()
 	{
 		SecuredPlayerPrefs.SetSecretKey("YOUR_SECRET_KEY");
@@ -30,9 +26,5 @@ public class LevelTileScript : MonoBehaviour
 		{
 			((TextMesh)GetComponent(typeof(TextMesh))).text = string.Empty;
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

@@ -32,8 +32,4 @@ public class StartOfJump : MonoBehaviour
         MonoBehaviour.print("Starting jump...");
         gateActive = false;
     }
-
-    public virtual void Main()
-    {
-    }
 }

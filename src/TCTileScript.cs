@@ -4,10 +4,6 @@ using UnityEngine;
 [System.Serializable]
 public class TCTileScript : MonoBehaviour
 {
-    public TCTileScript()
-    {
-    }
-
     public virtual void Start()
     {
         SecuredPlayerPrefs.SetSecretKey("YOUR_SECRET_KEY");
@@ -21,9 +17,5 @@ public class TCTileScript : MonoBehaviour
             ((TextMesh)GetComponent(typeof(TextMesh))).text = "Purchased";
         else
             ((TextMesh)GetComponent(typeof(TextMesh))).text = string.Empty;
-    }
-
-    public virtual void Main()
-    {
     }
 }

@@ -6,10 +6,6 @@ public class test1 : MonoBehaviour
 {
     public Texture icon;
 
-    public test1()
-    {
-    }
-
     public virtual void Start()
     {
     }
@@ -22,9 +18,5 @@ public class test1 : MonoBehaviour
     {
         // Redrawn every GUI pass as a 100 by 20 pixel button at the top-left corner.
         GUI.Button(new Rect(0, 0, 100, 20), new GUIContent("Click me", this.icon));
-    }
-
-    public virtual void Main()
-    {
     }
 }
