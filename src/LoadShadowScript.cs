@@ -45,13 +45,13 @@ public class LoadShadowScript : MonoBehaviour {
 		
 		int sector = SecuredPlayerPrefs.GetInt("Sector", 1);
 		
-		int bestTimeForThisSection = SecuredPlayerPrefs.GetInt("HighScore_" + levelNumber + "_" + sector, 0);
+		int highScoreForThisSector = SecuredPlayerPrefs.GetInt("HighScore_" + levelNumber + "_" + sector, 0);
 		
-		print("Highscore for level: " + levelNumber + " and sector: " + sector + " => " + bestTimeForThisSection);
+		print("Highscore for level: " + levelNumber + " and sector: " + sector + " => " + highScoreForThisSector);
 		
-		// Recorded arrays load only when a positive best time exists; otherwise the arrays stay
+		// Recorded arrays load only when a positive high score exists; otherwise the arrays stay
 		// null and Update does nothing.
-		if(bestTimeForThisSection > 0)
+		if(highScoreForThisSector > 0)
 		{
 			index = 0;
 		    positionArray = PlayerPrefsX.GetVector3Array("Positions_" + levelNumber + "_" + sector);
